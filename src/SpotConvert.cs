@@ -581,121 +581,121 @@ namespace ConvertCALDELIX
                     // a single character.
                     temp = temp1.GetString(rbuf);
 
-                    string first = Form1.BTCharToString(temp.Substring( 0,  4));	// Internal format
+                    string first = Common.BTCharToString(temp.Substring( 0,  4));	// Internal format
 
-                    string cusnum = Form1.BTCharToString(temp.Substring( 4,  4));
+                    string cusnum = Common.BTCharToString(temp.Substring( 4,  4));
 
-                    string cusid = Form1.BTCharToString(temp.Substring( 8, 20));
+                    string cusid = Common.BTCharToString(temp.Substring( 8, 20));
 
-                    string lastname = Form1.BTCharToString(temp.Substring( 29, 25));
+                    string lastname = Common.BTCharToString(temp.Substring( 29, 25));
 
-                    string firstname = Form1.BTCharToString(temp.Substring( 55, 15));
+                    string firstname = Common.BTCharToString(temp.Substring( 55, 15));
 
-                    string phonearea = Form1.BTCharToString(temp.Substring( 71, 3));
+                    string phonearea = Common.BTCharToString(temp.Substring( 71, 3));
 
-                    string phonepre = Form1.BTCharToString(temp.Substring( 75, 3));
+                    string phonepre = Common.BTCharToString(temp.Substring( 75, 3));
 
-                    string phonepost = Form1.BTCharToString(temp.Substring( 79, 4));
+                    string phonepost = Common.BTCharToString(temp.Substring( 79, 4));
 
-                    string baddress1 = Form1.BTCharToString(temp.Substring( 84, 24));
+                    string baddress1 = Common.BTCharToString(temp.Substring( 84, 24));
 
-                    string baddress2 = Form1.BTCharToString(temp.Substring( 109, 24));
+                    string baddress2 = Common.BTCharToString(temp.Substring( 109, 24));
 
-                    string bcity = Form1.BTCharToString(temp.Substring( 134, 20));
+                    string bcity = Common.BTCharToString(temp.Substring( 134, 20));
 
-                    string bstate = Form1.BTCharToString(temp.Substring( 155, 2));
+                    string bstate = Common.BTCharToString(temp.Substring( 155, 2));
 
-                    string bzip = Form1.BTCharToString(temp.Substring( 158, 24));
+                    string bzip = Common.BTCharToString(temp.Substring( 158, 24));
 
-                    string bcounty = Form1.BTCharToString(temp.Substring( 183, 9));
+                    string bcounty = Common.BTCharToString(temp.Substring( 183, 9));
 
-                    string saddress1 = Form1.BTCharToString(temp.Substring( 193, 24));
+                    string saddress1 = Common.BTCharToString(temp.Substring( 193, 24));
 
-                    string saddress2 = Form1.BTCharToString(temp.Substring( 219, 24));
+                    string saddress2 = Common.BTCharToString(temp.Substring( 219, 24));
 
-                    string scity = Form1.BTCharToString(temp.Substring( 243, 20));
+                    string scity = Common.BTCharToString(temp.Substring( 243, 20));
 
-                    string sstate = Form1.BTCharToString(temp.Substring( 264, 2));
+                    string sstate = Common.BTCharToString(temp.Substring( 264, 2));
 
-                    string scounty = Form1.BTCharToString(temp.Substring( 267, 24));
+                    string scounty = Common.BTCharToString(temp.Substring( 267, 24));
 
-                    string szip = Form1.BTCharToString(temp.Substring( 292, 9));
+                    string szip = Common.BTCharToString(temp.Substring( 292, 9));
 
-                    string altphone = Form1.BTCharToString(temp.Substring( 302, 10));
+                    string altphone = Common.BTCharToString(temp.Substring( 302, 10));
 
-                    string taxidnum = Form1.BTCharToString(temp.Substring( 313, 10));
+                    string taxidnum = Common.BTCharToString(temp.Substring( 313, 10));
 
-                    string deliveryday = Form1.BTCharToString(temp.Substring( 324, 10));
+                    string deliveryday = Common.BTCharToString(temp.Substring( 324, 10));
 
-                    string employer = Form1.BTCharToString(temp.Substring( 335, 20));
+                    string employer = Common.BTCharToString(temp.Substring( 335, 20));
 
-                    string creditcardnum = Form1.BTCharToString(temp.Substring( 356, 30));
+                    string creditcardnum = Common.BTCharToString(temp.Substring( 356, 30));
 
-                    string recacct1 = Form1.BTCharToString(temp.Substring( 387, 4));
+                    string recacct1 = Common.BTCharToString(temp.Substring( 387, 4));
 
-                    string recacct2 = Form1.BTCharToString(temp.Substring( 391, 4));
+                    string recacct2 = Common.BTCharToString(temp.Substring( 391, 4));
 
-                    string custype = Form1.BTCharToString(temp.Substring( 395, 4));
+                    string custype = Common.BTCharToString(temp.Substring( 395, 4));
 
-                    string notused1 = Form1.BTCharToString(temp.Substring( 399, 2));
+                    string notused1 = Common.BTCharToString(temp.Substring( 399, 2));
 
                     // Dates are read from the raw byte buffer at their byte offsets, not from the
                     // decoded string.
-                    DateTime signup = Form1.StringToDate(rbuf, 401);
+                    DateTime signup = Common.StringToDate(rbuf, 401);
 
-                    string firstvisit = Form1.DTtoString(signup);
+                    string firstvisit = Common.DTtoString(signup);
 
-                    DateTime birth = Form1.StringToDate(rbuf, 405);
+                    DateTime birth = Common.StringToDate(rbuf, 405);
 
-                    DateTime ccexpdate = Form1.StringToDate(rbuf, 409);
+                    DateTime ccexpdate = Common.StringToDate(rbuf, 409);
 
-                    string alertflag = Form1.BTCharToString(temp.Substring( 413, 2));
+                    string alertflag = Common.BTCharToString(temp.Substring( 413, 2));
 
-                    string accountok = Form1.BTCharToString(temp.Substring( 415, 2));
+                    string accountok = Common.BTCharToString(temp.Substring( 415, 2));
 
-                    string printinvoices = Form1.BTCharToString(temp.Substring( 417, 2));
+                    string printinvoices = Common.BTCharToString(temp.Substring( 417, 2));
 
-                    string financecharge = Form1.BTCharToString(temp.Substring( 419, 2));
+                    string financecharge = Common.BTCharToString(temp.Substring( 419, 2));
 
-                    string paytype = Form1.BTCharToString(temp.Substring( 421, 2));
+                    string paytype = Common.BTCharToString(temp.Substring( 421, 2));
 
-                    int tablenum = Form1.StringToInt16(temp.Substring( 424, 1));
+                    int tablenum = Common.StringToInt16(temp.Substring( 424, 1));
 
-                    string callflag = Form1.BTCharToString(temp.Substring( 425, 2));
+                    string callflag = Common.BTCharToString(temp.Substring( 425, 2));
 
-                    string longdist = Form1.BTCharToString(temp.Substring( 427, 2));
+                    string longdist = Common.BTCharToString(temp.Substring( 427, 2));
 
-                    string taxable = Form1.BTCharToString(temp.Substring( 429, 2));
+                    string taxable = Common.BTCharToString(temp.Substring( 429, 2));
 
-                    string starch = Form1.BTCharToString(temp.Substring( 431, 2));
+                    string starch = Common.BTCharToString(temp.Substring( 431, 2));
 
-                    string finish = Form1.BTCharToString(temp.Substring( 433, 2));
+                    string finish = Common.BTCharToString(temp.Substring( 433, 2));
 
-                    string deletable = Form1.BTCharToString(temp.Substring( 435, 2));
+                    string deletable = Common.BTCharToString(temp.Substring( 435, 2));
 
-                    string routenum = Form1.BTCharToString(temp.Substring( 437, 2));
+                    string routenum = Common.BTCharToString(temp.Substring( 437, 2));
 
-                    string stopnum = Form1.BTCharToString(temp.Substring( 439, 2));
+                    string stopnum = Common.BTCharToString(temp.Substring( 439, 2));
 
                     decimal creditlimit =
-                    Form1.StringToDecimal(temp.Substring( 441, 4));
+                    Common.StringToDecimal(temp.Substring( 441, 4));
 
-                    int discountnum = Form1.StringToInt(temp.Substring( 445, 2));
+                    int discountnum = Common.StringToInt(temp.Substring( 445, 2));
 
-                    string referredby = Form1.BTCharToString(temp.Substring( 447, 30));
+                    string referredby = Common.BTCharToString(temp.Substring( 447, 30));
 
-                    string oktocharge = Form1.StringToYesNo(temp.Substring( 468, 2));
+                    string oktocharge = Common.StringToYesNo(temp.Substring( 468, 2));
 
-                    string shownotes = Form1.StringToYesNo(temp.Substring( 470, 2));
+                    string shownotes = Common.StringToYesNo(temp.Substring( 470, 2));
 
                     decimal referraltotal =
-                    Form1.StringToDecimal(temp.Substring( 472, 4));
+                    Common.StringToDecimal(temp.Substring( 472, 4));
 
-                    DateTime referraltotalfrom1st = Form1.StringToDate(rbuf, 476);
+                    DateTime referraltotalfrom1st = Common.StringToDate(rbuf, 476);
 
-                    string multistopcustomer = Form1.StringToYesNo(temp.Substring( 480, 1).TrimEnd(MaskTrim.ToCharArray()));
+                    string multistopcustomer = Common.StringToYesNo(temp.Substring( 480, 1).TrimEnd(MaskTrim.ToCharArray()));
 
-                    string emailnotify = Form1.StringToYesNo(temp.Substring( 481, 1).TrimEnd(MaskTrim.ToCharArray()));
+                    string emailnotify = Common.StringToYesNo(temp.Substring( 481, 1).TrimEnd(MaskTrim.ToCharArray()));
 
 
                     Guid secondvisit = System.Guid.NewGuid();
@@ -881,7 +881,7 @@ namespace ConvertCALDELIX
             CustDetails.Custstorenum = " ";
             CustDetails.Driverslicnum = " ";
             CustDetails.Notes = " ";
-            CustDetails.CustPic = Form1.blankImage;
+            CustDetails.CustPic = Common.blankImage;
 
             // The returned value is not inspected.
             temp = DBComponents.Customer.CustomerDataSet.Add(ref CustDetails);

@@ -6,6 +6,28 @@ namespace ConvertCALDELIX.CustomerDataSetTableAdapters {
     ///</summary>
     public partial class CustomerTableAdapter : global::System.ComponentModel.Component {
         
+        private global::System.Data.SqlClient.SqlDataAdapter m_adapter;
+        
+        private global::System.Data.SqlClient.SqlConnection m_connection;
+        
+        internal global::System.Data.SqlClient.SqlDataAdapter Adapter {
+            get {
+                if ((this.m_adapter == null)) {
+                    this.InitAdapter();
+                }
+                return this.m_adapter;
+            }
+        }
+        
+        internal global::System.Data.SqlClient.SqlConnection Connection {
+            get {
+                if ((this.m_connection == null)) {
+                    this.m_connection = new global::System.Data.SqlClient.SqlConnection(global::System.Configuration.ConfigurationManager.ConnectionStrings["PMPlusConnectionString"].ConnectionString);
+                }
+                return this.m_connection;
+            }
+        }
+        
         private void InitAdapter() {
             this.m_adapter = new global::System.Data.SqlClient.SqlDataAdapter();
             global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();

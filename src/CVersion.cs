@@ -1,0 +1,6 @@
+namespace ConvertCALDELIX
+{
+    class CVersion
+    {
+    }
+}
