@@ -40,9 +40,8 @@ namespace ConvertCALDELIX {
         /// <param name="path">Path to the source file</param>
         FileStream OpenFile(string path) {
 
-            // FileShare.None locks the file so no other process can open it while it is read. The
-            // stream is never closed, so the lock lasts until the stream is collected. Loading the
-            // same file a second time in one session can then fail.
+            // FileShare.None locks the file so no other process can open it while it is read. Each
+            // load closes the stream when it has read it.
             FileStream fs = File.Open(path,FileMode.Open,FileAccess.Read,FileShare.None);
             
             return fs;
@@ -60,6 +59,8 @@ namespace ConvertCALDELIX {
         }
 
         private void LoadTickets() {
+            g_convcnt = 0;
+            g_errcnt = 0;
             string path = txtPathToTickets.Text;
             int thisrecsize = 0;
 
@@ -86,6 +87,7 @@ namespace ConvertCALDELIX {
 
                         progressBar1.Increment(1);
                     } while (thisrecsize == TicketRecSize);
+                    fsTickets.Close();
 
                     MessageBox.Show("Ticket conversion complete. Converted: " + g_convcnt.ToString() + " Errors: " + g_errcnt.ToString());
                     bindingSourceTickets.DataSource = dtTickets;
@@ -273,8 +275,7 @@ namespace ConvertCALDELIX {
             string path = txtPathToTicketDetails.Text;
             int thisrecsize = 0;
 
-            // Counters are reset here and not by the ticket or rack loads. Their totals can
-            // include counts from an earlier load.
+            // Counters are reset by every load, so each message gives that load's own counts.
             g_convcnt = 0;
             g_errcnt = 0;
 
@@ -298,6 +299,7 @@ namespace ConvertCALDELIX {
 
                         progressBar1.Increment(1);
                     } while (thisrecsize == TDetailRecSize);
+                    fsTickDetails.Close();
 
                     MessageBox.Show("Ticket details conversion complete. Converted: " + g_convcnt.ToString() + " Errors: " + g_errcnt.ToString());
                     bindingSourceDetails.DataSource = dtTickDetails;
@@ -398,6 +400,8 @@ namespace ConvertCALDELIX {
 
 
         private void LoadRacks() {
+            g_convcnt = 0;
+            g_errcnt = 0;
             string path = txtPathToRacks.Text;
             int thisrecsize = 0;
 
@@ -421,6 +425,7 @@ namespace ConvertCALDELIX {
 
                         progressBar1.Increment(1);
                     } while (thisrecsize == RacksRecSize);
+                    fsRacks.Close();
                     MessageBox.Show("Racks conversion complete. Converted: " + g_convcnt.ToString() + " Errors: " + g_errcnt.ToString());
                     bindingSourceRacks.DataSource = dtRacks;
                     dataGridRacks.DataSource = bindingSourceRacks;
@@ -572,6 +577,8 @@ namespace ConvertCALDELIX {
                             } else {
                                 foo.SubItems.Add("Racking error " + error);
                             }
+                        } else {
+                            foo.SubItems.Add(string.Empty);
                         }
                         #endregion
 
@@ -579,8 +586,7 @@ namespace ConvertCALDELIX {
                         // add prepayments
                         decimal prepaid = UpdatePrePaids(newordnum, i);
 
-                        // The prepaid column is added only when a payment exists. If no rack was
-                        // added, the amount lands in the Racks column instead.
+                        // The prepaid column is added only when a payment exists.
                         if (prepaid > 0) { foo.SubItems.Add(prepaid.ToString("N")); }
                         #endregion
                         lstOrdersAdded.Items.Add(foo);
@@ -654,10 +660,8 @@ namespace ConvertCALDELIX {
 
                     string rwithsep = (string)dataGridRacks.Rows[i].Cells["RackNum"].Value;
                     string rnonsep = rwithsep.Trim();
-                    // The length check is made on the trimmed value, but the cut is taken from the
-                    // untrimmed field. Any leading spaces therefore count toward the 10 characters
-                    // kept.
-                    if (rnonsep.Length > 10) { rnonsep = rwithsep.Substring(0, 10); }
+                    // The trimmed value is cut to 10 characters.
+                    if (rnonsep.Length > 10) { rnonsep = rnonsep.Substring(0, 10); }
 
                     // The rack is tied to the order number handed back by CreateDetailOrder. This
                     // step has to come after the order is created, or it would still carry the
@@ -812,6 +816,8 @@ namespace ConvertCALDELIX {
         }
 
         private void LoadAccounts() {
+            g_convcnt = 0;
+            g_errcnt = 0;
             string path = txtPathToAccounts.Text;
             int thisrecsize = 0;
 
@@ -835,6 +841,7 @@ namespace ConvertCALDELIX {
 
                         progressBar1.Increment(1);
                     } while (thisrecsize == AccountsRecSize);
+                    fsAccounts.Close();
                     MessageBox.Show("Accounts conversion complete. Converted: " + g_convcnt.ToString() + " Errors: " + g_errcnt.ToString());
                     bindingSourceAccounts.DataSource = dtAccounts;
                     dataGridAccounts.DataSource = bindingSourceAccounts;
@@ -950,6 +957,8 @@ namespace ConvertCALDELIX {
         }
 
         private void LoadPayments() {
+            g_convcnt = 0;
+            g_errcnt = 0;
             string path = txtPathToPayments.Text;
             int thisrecsize = 0;
 
@@ -973,6 +982,7 @@ namespace ConvertCALDELIX {
 
                         progressBar1.Increment(1);
                     } while (thisrecsize == PaymentsRecSize);
+                    fsPayments.Close();
                     MessageBox.Show("Payments conversion complete. Converted: " + g_convcnt.ToString() + " Errors: " + g_errcnt.ToString());
                     bindingSourcePayments.DataSource = dtPayments;
                     dataGridPayments.DataSource = bindingSourcePayments;

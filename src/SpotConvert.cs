@@ -205,10 +205,8 @@ namespace ConvertCALDELIX
                 else if (field.Length == 7)
                 {
                     // No area code, but prefix + postfix
-                    Cust.phonearea = field.Substring(0, Math.Min(field.Length, 3));
-                    field = field.Substring(3, field.Length - 3);
-                    Cust.phonepre = field;
-                    Cust.phonepost = "0000";
+                    Cust.phonepre = field.Substring(0, 3);
+                    Cust.phonepost = field.Substring(3, 4);
                 }
                 else if (field.Length == 10)
                 {
@@ -1020,11 +1018,11 @@ namespace ConvertCALDELIX
         public static string ConvertFinish(Int16 sh)
         {
             if (sh == 0)
-                return "Hang";
+                return "Folded";
             else if (sh == 1)
                 return "Boxed";
             else if (sh == 2)
-                return "Folded";
+                return "Hang";
             else
                 return "Hang";
         }
