@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
@@ -110,8 +113,8 @@ namespace ConvertCALDELIX.Tests
     }
 
     /// <summary>
-    /// Starts the SQL Server stand-in with a new database file on the port that the tests' connection
-    /// string names.
+    /// Starts the SQL Server stand-in with a new database file on a free port, and points the tests'
+    /// connection-string setting at it.
     /// </summary>
     public class StandInServer : IDisposable
     {
@@ -119,9 +122,16 @@ namespace ConvertCALDELIX.Tests
 
         public StandInServer()
         {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings["PMPlusConnectionString"];
+            setting.ConnectionString = new SqlConnectionStringBuilder(setting.ConnectionString) { DataSource = "127.0.0.1," + port }.ConnectionString;
+
             string file = Path.GetTempFileName();
             System.IO.File.Delete(file);
-            server = Process.Start(new ProcessStartInfo("mono", "SqlServer.exe 14331 " + file)
+            server = Process.Start(new ProcessStartInfo("mono", "SqlServer.exe " + port + " " + file)
             {
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
                 UseShellExecute = false
@@ -130,7 +140,7 @@ namespace ConvertCALDELIX.Tests
             {
                 try
                 {
-                    using (new TcpClient("127.0.0.1", 14331))
+                    using (new TcpClient("127.0.0.1", port))
                         return;
                 }
                 catch (SocketException)
