@@ -4,6 +4,7 @@ namespace ConvertCALDELIX {
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.Text;
     using System.Windows.Forms;
     using System.IO;
@@ -79,11 +80,12 @@ namespace ConvertCALDELIX {
 
                     do {
                         DataRow newRow = dtTickets.NewRow();
+                        int errors = g_errcnt;
                         thisrecsize = ParseBtrieveTickets(fsTickets, ref newRow);
 
-                        // A row is added only after a full-length record, which keeps the column
-                        // layout aligned with the file.
-                        if (thisrecsize == TicketRecSize) { dtTickets.Rows.Add(newRow); }
+                        // A row is added only after a full-length record that parsed without an
+                        // error, which keeps the column layout aligned with the file.
+                        if (thisrecsize == TicketRecSize && g_errcnt == errors) { dtTickets.Rows.Add(newRow); }
 
                         progressBar1.Increment(1);
                     } while (thisrecsize == TicketRecSize);
@@ -249,9 +251,8 @@ namespace ConvertCALDELIX {
                 g_errcnt++;
             }
 
-            // Rows are built even when a field fails to parse. The catch only bumps the error
-            // counter, and the byte count is still returned, so the caller adds a partly filled
-            // row whenever a full-length record was read.
+            // The byte count is returned even when a field fails to parse. The caller sees the
+            // error counter move and leaves the partly filled row out.
             return numread;
         }
 
@@ -293,9 +294,10 @@ namespace ConvertCALDELIX {
 
                     do {
                         DataRow newRow = dtTickDetails.NewRow();
+                        int errors = g_errcnt;
                         thisrecsize = ParseBtrieveTDetails(fsTickDetails, ref newRow);
 
-                        if (thisrecsize == TDetailRecSize) { dtTickDetails.Rows.Add(newRow); }
+                        if (thisrecsize == TDetailRecSize && g_errcnt == errors) { dtTickDetails.Rows.Add(newRow); }
 
                         progressBar1.Increment(1);
                     } while (thisrecsize == TDetailRecSize);
@@ -523,8 +525,14 @@ namespace ConvertCALDELIX {
                     numrecs = FindDetailsForTicketNum(thisTicketNum, custID, orderDate, ref OrderDetails);
 
                     // A ticket with no detail lines creates no order and adds no list entry, but
-                    // it still advances the progress bar.
-                    if (numrecs > 0) {
+                    // it still advances the progress bar. A ticket whose customer is not found
+                    // creates no order, and the list says so.
+                    if (numrecs > 0 && custID == Guid.Empty) {
+                        ListViewItem missing = new ListViewItem(i.ToString(), 0);
+                        missing.SubItems.Add(thisTicketNum.ToString());
+                        missing.SubItems.Add("Customer not found");
+                        lstOrdersAdded.Items.Add(missing);
+                    } else if (numrecs > 0) {
                         #region buildOrder
                         //
                         // Create a Order Record for this Ticket
@@ -700,8 +708,8 @@ namespace ConvertCALDELIX {
 
             }
 
-            // When no customer is found, or the lookup throws, Guid.Empty is returned, and the
-            // order is still built with that id.
+            // When no customer is found, or the lookup throws, Guid.Empty is returned, and no
+            // order is built for the ticket.
             return Guid.Empty;
         }
 
@@ -709,7 +717,7 @@ namespace ConvertCALDELIX {
             DateTime thisDate = DateTime.Now;
             try {
                 // This falls back to the current time when the cell does not hold a DateTime, for
-                // example DBNull from a row whose date failed to parse.
+                // example the empty cell of the grid's new-row placeholder.
                 thisDate = (DateTime)dataGridTickets.Rows[iIndex].Cells["OrderDate"].Value;
             } catch {
 
@@ -729,8 +737,8 @@ namespace ConvertCALDELIX {
             try {
                 OrderDataSet prepay = new OrderDataSet();
                 try {
-                    // A failed cast leaves the amount at 0. Reading null or DBNull from a row
-                    // whose parse failed therefore just skips that prepayment.
+                    // A failed cast leaves the amount at 0. Reading null or DBNull therefore just
+                    // skips that prepayment.
                     cash = (decimal)dataGridTickets.Rows[iTickListRow].Cells["PrePayCash"].Value;
                 } catch { }
                 try {
@@ -738,21 +746,21 @@ namespace ConvertCALDELIX {
                 } catch { }
 
                 if (cash > 0 || check > 0) {
-                    // The amounts use the "N" format, which adds group separators under the
-                    // current culture. For example, 1234.5 is sent as '1,234.50'.
-                    string sqlcmd = "UPDATE Orders SET OrderCashAmt = '" + cash.ToString("N") +
-                                               "',     OrderCheckAmt= '" + check.ToString("N") +
+                    // The amounts are written with a point and no group separators, whatever the
+                    // current culture. For example, 1234.5 is sent as '1234.5'.
+                    string sqlcmd = "UPDATE Orders SET OrderCashAmt = '" + cash.ToString(CultureInfo.InvariantCulture) +
+                                               "',     OrderCheckAmt= '" + check.ToString(CultureInfo.InvariantCulture) +
                                                "',     OrderCCAcqrefdata = 1 WHERE (OrderNumber = '" + OrderNumber.ToString() + "') ";
 
                     error = DBComponents.Orders.OrderDataSet.ExecuteSQL(sqlcmd, ref prepay);
                 }
-            } catch {
-
+            } catch (Exception e) {
+                error = e.Message;
             }
 
-            // The sum is returned even if the UPDATE failed or threw, so the list can show a
-            // prepaid figure that was never stored.
-            return cash + check;
+            // Nothing is returned as prepaid when the UPDATE failed or threw, so the list shows
+            // no figure that was never stored.
+            return error == string.Empty ? cash + check : 0;
         }
 
 

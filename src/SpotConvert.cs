@@ -23,8 +23,8 @@ namespace ConvertCALDELIX
 
         /// <summary>
         /// Converts the file line by line into customer rows. Progress advances once per line,
-        /// whether or not the line converts. If the file cannot be read, the error goes to the
-        /// console and no completion message is shown.
+        /// whether or not the line converts. If the file cannot be read, a message shows the error
+        /// and no completion message is shown.
         /// </summary>
         public static void ConvertMan2SQL(string ManFileName, ref System.Windows.Forms.ProgressBar progBar)
         {
@@ -73,8 +73,7 @@ namespace ConvertCALDELIX
             }
             catch (Exception e)
             {
-                Console.WriteLine("The file could not be read:");
-                Console.WriteLine(e.Message);
+                System.Windows.Forms.MessageBox.Show("The file could not be read:\n\n" + e.Message);
             }
         }
 
@@ -715,8 +714,8 @@ namespace ConvertCALDELIX
                 }
 
                 System.Windows.Forms.MessageBox.Show(
-                    string.Format("There were some problems while trying to use the Data Access Application block, please check the following error messages: {0}" + Environment.NewLine + message,
-                    new object[] { }),
+                    string.Format("There were some problems while trying to use the Data Access Application block, please check the following error messages: {0}",
+                    new object[] { Environment.NewLine + message }),
                     "Application error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -730,7 +729,7 @@ namespace ConvertCALDELIX
 
             // Constant first column of every written record.
             sw.Write("486,");
-            sw.Write((long) FormatHexNumber(count));
+            sw.Write(FormatHexNumber(count));
             sw.Write(",");
             sw.Write(AppendNulls(20, Cust.cusnum.ToString()));
             sw.Write(",");
@@ -900,7 +899,8 @@ namespace ConvertCALDELIX
 
             if ((i = Line.IndexOf(',')) == -1)
             {
-                retVal = Line;
+                retVal = Line.Replace('\"', ' ');
+                temp = retVal.Trim();
                 Line = "";
             }
             else
@@ -1117,7 +1117,7 @@ namespace ConvertCALDELIX
                 chars[i * 2 + 1] = hexDigits[d & 0xF];
             }
 
-            object num = Convert.ToInt32(chars);
+            object num = new string(chars);
 
             return num;
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -88,26 +89,39 @@ namespace ConvertCALDELIX.Tests
         [Fact]
         public void ConvertAddsAnOrderForEachTicketWithLines()
         {
-            Guid customer = Guid.NewGuid();
+            Guid customer = Guid.NewGuid(), other = Guid.NewGuid();
             Sql("INSERT INTO Customer (CustID, custfirstname, custlastname, custphone, referredbycusid) VALUES (@id, 'Ann', 'Smith', '5551234', '77')", "@id", customer);
+            Sql("INSERT INTO Customer (CustID, custfirstname, custlastname, custphone, referredbycusid) VALUES (@id, 'Bob', 'Jones', '5556789', '79')", "@id", other);
             Sql("INSERT INTO Departments (DeptID, DeptName) VALUES (1001, 'Shirts'); INSERT INTO Departments (DeptID, DeptName) VALUES (1003, 'Pants')");
 
-            using (frmTickets form = new frmTickets())
+            // A shop whose culture writes 1.234,50.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                form.Show();
-                UI.Load(form, "txtPathToTickets", "btnLoadTickets", Record.File(
-                    LoadTests.Ticket(501, 77, 1250, 0), LoadTests.Ticket(502, 78, 0, 0), LoadTests.Ticket(503, 79, 0, 725)));
-                UI.Load(form, "txtPathToTicketDetails", "btnLoadTicketDetails", Record.File(
-                    LoadTests.Detail(501, 1, 2, 1, 1250), LoadTests.Detail(501, 2, 0, 1, 899), LoadTests.Detail(503, 1, 0, 1, 500)));
-                UI.Load(form, "txtPathToRacks", "btnLoadRacks", Record.File(LoadTests.Rack(501, "  ABCDEFGHIJKL")));
+                using (frmTickets form = new frmTickets())
+                {
+                    form.Show();
+                    UI.Load(form, "txtPathToTickets", "btnLoadTickets", Record.File(LoadTests.Ticket(501, 77, 123450, 0),
+                        LoadTests.Ticket(502, 78, 0, 0), LoadTests.Ticket(503, 79, 0, 725), LoadTests.Ticket(504, 80, 300, 0)));
+                    UI.Load(form, "txtPathToTicketDetails", "btnLoadTicketDetails", Record.File(LoadTests.Detail(501, 1, 2, 1, 1250),
+                        LoadTests.Detail(501, 2, 0, 1, 899), LoadTests.Detail(503, 1, 0, 1, 500), LoadTests.Detail(504, 1, 0, 1, 300)));
+                    UI.Load(form, "txtPathToRacks", "btnLoadRacks", Record.File(LoadTests.Rack(501, "  ABCDEFGHIJKL")));
 
-                Assert.Equal("Orders will now be added.\n\nAre You Sure?", UI.Click(form, "btnConvert", DialogResult.Yes).Single());
+                    Assert.Equal("Orders will now be added.\n\nAre You Sure?", UI.Click(form, "btnConvert", DialogResult.Yes).Single());
 
-                ListView list = UI.Get<ListView>(form, "lstOrdersAdded");
-                Assert.Equal(2, list.Items.Count);
-                Assert.Equal(new[] { "0", "501", "OK", "ABCDEFGHIJ", "12.50" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
-                // No rack: the Racks column stays empty and the amount stays under PrePaid.
-                Assert.Equal(new[] { "2", "503", "OK", "", "7.25" }, list.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                    ListView list = UI.Get<ListView>(form, "lstOrdersAdded");
+                    Assert.Equal(3, list.Items.Count);
+                    Assert.Equal(new[] { "0", "501", "OK", "ABCDEFGHIJ", "1.234,50" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                    // No rack: the Racks column stays empty and the amount stays under PrePaid.
+                    Assert.Equal(new[] { "2", "503", "OK", "", "7,25" }, list.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                    // No customer 80: no order.
+                    Assert.Equal(new[] { "3", "504", "Customer not found" }, list.Items[2].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
 
             DataTable orders = Sql("SELECT * FROM Orders ORDER BY OrderNumber");
@@ -115,9 +129,9 @@ namespace ConvertCALDELIX.Tests
             DataRow order = orders.Rows[0];
             Assert.Equal(customer, order["CustID"]);
             Assert.Equal(new DateTime(2007, 1, 5), order["OrderDate"]);
-            Assert.Equal(12.50m, order["OrderCashAmt"]);
+            Assert.Equal(1234.50m, order["OrderCashAmt"]);
             Assert.Equal(0m, order["OrderCheckAmt"]);
-            Assert.Equal(Guid.Empty, orders.Rows[1]["CustID"]);
+            Assert.Equal(other, orders.Rows[1]["CustID"]);
             Assert.Equal(7.25m, orders.Rows[1]["OrderCheckAmt"]);
 
             DataTable lines = Sql("SELECT * FROM OrderDetails WHERE OrderNumber = @n ORDER BY IConbio", "@n", order["OrderNumber"]);

@@ -133,11 +133,11 @@ namespace ConvertCALDELIX.Tests
         [Fact]
         public void FieldsThatDoNotDecodeAreCountedAsErrors()
         {
-            // A zero date: the row stays, with no date.
+            // A zero date: the row is left out.
             Record zeroDate = Ticket(502, 78, 0, 0).Date(73, 0, 0, 0);
             Assert.Equal("Ticket conversion complete. Converted: 1 Errors: 2",
                 UI.Load(form, "txtPathToTickets", "btnLoadTickets", Record.File(Ticket(501, 77, 0, 0), zeroDate)));
-            Assert.Equal(DBNull.Value, UI.Cell(form, "dataGridTickets", 1, "OrderDate"));
+            Assert.Equal(1, UI.Rows(form, "dataGridTickets"));
 
             // A 2-byte quantity above 32767 does not fit the Int16 column.
             Assert.Equal("Ticket details conversion complete. Converted: 2 Errors: 1",
