@@ -332,10 +332,6 @@ namespace SqlServer
             {
                 object[] row = new object[count];
                 reader.GetValues(row);
-                for (int c = 0; c < count; c++)
-                    if (row[c] is decimal)
-                        try { row[c] = reader.GetString(c); }                 // text such as '1,234.50', read as SQL Server reads money
-                        catch (InvalidCastException) { }
                 rows.Add(row);
             }
 
