@@ -103,7 +103,7 @@ namespace ConvertCALDELIX {
                     msgText += currentException.Message + Environment.NewLine + Environment.NewLine;
                     currentException = currentException.InnerException;
                 }
-                MessageBox.Show(string.Format(msgText), "Tickets Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msgText, "Tickets Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -119,20 +119,12 @@ namespace ConvertCALDELIX {
         }
 
         private int ParseBtrieveTickets(FileStream fs, ref DataRow newRow) {
-            string s;
             byte[] data = new byte[TicketRecSize];
-            char[] c = new char[5];
-            UTF8Encoding t = new UTF8Encoding(true);
             int numread = 0;
 
             try {
-                FileStream stream1 = fs;
 
                 if ((numread = fs.Read(data, 0, data.Length)) > 0) {
-                    s = t.GetString(data);
-
-                    string dname = Common.ByteToString(data, 0, 4);     // Bytes 0 - 3 Rec type 0x21
-
                     // Ticket fields begin at offset 4 here, but at offset 3 in the detail, rack
                     // and account records.
                     newRow["TicketNum"] = Common.HexToString(data, 4, 4);
@@ -336,9 +328,7 @@ namespace ConvertCALDELIX {
         }
 
         private int ParseBtrieveTDetails(FileStream fs, ref DataRow newRow) {
-            string s;
             byte[] data = new byte[TDetailRecSize];
-            UTF8Encoding t = new UTF8Encoding(true);
             int numread = 0;
 
             /*
@@ -362,10 +352,6 @@ namespace ConvertCALDELIX {
             try {
 
                 if ((numread = fs.Read(data, 0, data.Length)) > 0) {
-                    s = t.GetString(data);
-
-                    string dname = Common.ByteToString(data, 0, 3);     // Bytes 0 - 2 Rec type 0x21
-
                     newRow["TicketNum"] = Common.HexToString(data, 3, 4);
                     newRow["LineNum"] = Common.HexToString(data, 7, 2);
 
@@ -451,10 +437,7 @@ namespace ConvertCALDELIX {
 
 
         private int ParseBtrieveRacks(FileStream fs, ref DataRow newRow) {
-            string s;
             byte[] data = new byte[RacksRecSize];
-            char[] c = new char[5];
-            UTF8Encoding t = new UTF8Encoding(true);
             int numread = 0;
 
 
@@ -467,9 +450,6 @@ namespace ConvertCALDELIX {
             try {
 
                 if ((numread = fs.Read(data, 0, data.Length)) > 0) {
-                    s = t.GetString(data);
-
-                    string dname = Common.ByteToString(data, 0, 3);    // Bytes 0 - 2 Rec type 0x21
                     newRow["TicketNum"] = Common.HexToString(data, 3, 4);
                     newRow["RackNum"] = Common.ByteToString(data, 7, 26);
 
@@ -495,7 +475,6 @@ namespace ConvertCALDELIX {
         private void ProcessOrderList() {
             OrderDataSet ods = new OrderDataSet();
             OrderDataSet OrderDetails = new OrderDataSet();
-            DBComponents.Customer.CustomerDataSet cds = new DBComponents.Customer.CustomerDataSet();
             DBComponents.Racks.RackDataSet rds = new DBComponents.Racks.RackDataSet();
 
             if (MessageBox.Show("Orders will now be added.\n\nAre You Sure?", "Add Orders", MessageBoxButtons.YesNo) == DialogResult.Yes) {
@@ -507,9 +486,6 @@ namespace ConvertCALDELIX {
                 //
                 // Loop thru the Grid of Tickets
                 for (int i = 0; i < dataGridTickets.Rows.Count; i++) {
-                    // res is declared for each ticket but is never assigned from the order calls.
-                    string res = String.Empty;
-
                     // The row loop also covers the grid's new-row placeholder, because the tickets
                     // grid allows adding rows. Its null TicketNum converts to 0.
                     int thisTicketNum = System.Convert.ToInt32(dataGridTickets.Rows[i].Cells["TicketNum"].Value);
@@ -560,12 +536,12 @@ namespace ConvertCALDELIX {
 
                         // The first column holds the grid row index, and the second holds the
                         // legacy ticket number rather than the new order number.
-                        ListViewItem foo = new ListViewItem(i.ToString(), 0);
-                        foo.SubItems.Add(thisTicketNum.ToString());
+                        ListViewItem orderItem = new ListViewItem(i.ToString(), 0);
+                        orderItem.SubItems.Add(thisTicketNum.ToString());
                         if (error == string.Empty) {
-                            foo.SubItems.Add("OK");
+                            orderItem.SubItems.Add("OK");
                         } else {
-                            foo.SubItems.Add(error);
+                            orderItem.SubItems.Add(error);
                         }
                         #endregion
 
@@ -581,12 +557,12 @@ namespace ConvertCALDELIX {
                             // added per ticket.
                             error = DBComponents.Racks.RackDataSet.Add(ref rds);
                             if (error == string.Empty) {
-                                foo.SubItems.Add(rds.Racks[0].RackFrom);
+                                orderItem.SubItems.Add(rds.Racks[0].RackFrom);
                             } else {
-                                foo.SubItems.Add("Racking error " + error);
+                                orderItem.SubItems.Add("Racking error " + error);
                             }
                         } else {
-                            foo.SubItems.Add(string.Empty);
+                            orderItem.SubItems.Add(string.Empty);
                         }
                         #endregion
 
@@ -595,9 +571,9 @@ namespace ConvertCALDELIX {
                         decimal prepaid = UpdatePrePaids(newordnum, i);
 
                         // The prepaid column is added only when a payment exists.
-                        if (prepaid > 0) { foo.SubItems.Add(prepaid.ToString("N")); }
+                        if (prepaid > 0) { orderItem.SubItems.Add(prepaid.ToString("N")); }
                         #endregion
-                        lstOrdersAdded.Items.Add(foo);
+                        lstOrdersAdded.Items.Add(orderItem);
                     }
 
                     progressBar1.Value += 1;
@@ -888,10 +864,7 @@ namespace ConvertCALDELIX {
         }
 
         private int ParseBtrieveAccounts(FileStream fs, ref DataRow newRow) {
-            string s;
             byte[] data = new byte[AccountsRecSize];
-            char[] c = new char[5];
-            UTF8Encoding t = new UTF8Encoding(true);
             int numread = 0;
 
             /*
@@ -919,9 +892,6 @@ namespace ConvertCALDELIX {
             try {
 
                 if ((numread = fs.Read(data, 0, data.Length)) > 0) {
-                    s = t.GetString(data);
-
-                    string dname = Common.ByteToString(data, 0, 3);     // Bytes 0 - 2 Rec type 0x24
                     newRow["CusNum"] = Common.HexToString(data, 3, 4);
                     newRow["AccountNum"] = Common.HexToString(data, 7, 4);
                     // Counter is read as hex text and stored in an Int16 column through
@@ -1021,23 +991,17 @@ namespace ConvertCALDELIX {
         }
 
         private int ParseBtrievePayments(FileStream fs, ref DataRow newRow) {
-            string s;
             byte[] data = new byte[PaymentsRecSize];
-            char[] c = new char[5];
-            UTF8Encoding t = new UTF8Encoding(true);
             int numread = 0;
 
             /* Payments
+             *     Bytes 0 - 2 Rec type
              *     PayDate, EmpID, CusNum, TicketNum, AmtCash, AmtCheck, AmtCCard, AmtOnAcct, Type, Time, CheckNum
             */
 
             try {
 
                 if ((numread = fs.Read(data, 0, data.Length)) > 0) {
-                    s = t.GetString(data);
-
-                    string dname = Common.ByteToString(data, 0, 3);     // Bytes 0 - 2 Rec type
-
                     newRow["PayDate"] = Common.StringToDate(data, 3);
                     newRow["EmpID"] = Common.HexToString(data, 7, 4);
                     newRow["CusNum"] = Common.HexToString(data, 11, 4);
