@@ -86,8 +86,6 @@ namespace ConvertCALDELIX
         /// </summary>
         private static bool ConvertLine2Rec(ref string Line, ref CustomerPM200xStruct Cust)
         {
-            string temp = string.Empty;
-            string temp2;
             bool found = false;
             string field;
 
@@ -308,18 +306,18 @@ namespace ConvertCALDELIX
 
                 field = GetField(ref Line); //delivery500
 
-                temp2 = GetField(ref Line);
+                field = GetField(ref Line);
 
                 // Spaces are removed before clipping to 30, so "4111 1111" is stored as
                 // "41111111".
-                field = temp2.Replace(" ", string.Empty);
+                field = field.Replace(" ", string.Empty);
 
                 Cust.creditcardnum = field.Substring(0, Math.Min(field.Length, 30));
 
-                temp2 = GetField(ref Line);
+                field = GetField(ref Line);
 
                 // Slashes are removed, so "12/25" becomes "1225".
-                field = temp2.Replace("/", string.Empty);
+                field = field.Replace("/", string.Empty);
 
                 Cust.ccexpdate = field;
 
@@ -384,7 +382,6 @@ namespace ConvertCALDELIX
         /// </summary>
         private static bool ConvertAccountCustomers(ref string Line, ref CustomerPM200xStruct Cust)
         {
-            string temp = string.Empty;
             string field;
             bool retVal = false;
 
@@ -563,11 +560,10 @@ namespace ConvertCALDELIX
         /// </summary>
         private static int ReadManRecordLine(FileStream fs)
         {
-            string temp;
+            string record;
             byte[] rbuf = new byte[492];    // size of the data structure
-            char[] mask = new char[5];
             string MaskTrim = " " + '\0';
-            UTF8Encoding temp1 = new UTF8Encoding(true);
+            UTF8Encoding encoding = new UTF8Encoding(true);
             int bytes = 0;
 
             try
@@ -576,65 +572,65 @@ namespace ConvertCALDELIX
                 {
                     // The string offsets below equal byte offsets only while every byte decodes to
                     // a single character.
-                    temp = temp1.GetString(rbuf);
+                    record = encoding.GetString(rbuf);
 
-                    string first = Common.BTCharToString(temp.Substring( 0,  4));	// Internal format
+                    string first = Common.BTCharToString(record.Substring( 0,  4));	// Internal format
 
-                    string cusnum = Common.BTCharToString(temp.Substring( 4,  4));
+                    string cusnum = Common.BTCharToString(record.Substring( 4,  4));
 
-                    string cusid = Common.BTCharToString(temp.Substring( 8, 20));
+                    string cusid = Common.BTCharToString(record.Substring( 8, 20));
 
-                    string lastname = Common.BTCharToString(temp.Substring( 29, 25));
+                    string lastname = Common.BTCharToString(record.Substring( 29, 25));
 
-                    string firstname = Common.BTCharToString(temp.Substring( 55, 15));
+                    string firstname = Common.BTCharToString(record.Substring( 55, 15));
 
-                    string phonearea = Common.BTCharToString(temp.Substring( 71, 3));
+                    string phonearea = Common.BTCharToString(record.Substring( 71, 3));
 
-                    string phonepre = Common.BTCharToString(temp.Substring( 75, 3));
+                    string phonepre = Common.BTCharToString(record.Substring( 75, 3));
 
-                    string phonepost = Common.BTCharToString(temp.Substring( 79, 4));
+                    string phonepost = Common.BTCharToString(record.Substring( 79, 4));
 
-                    string baddress1 = Common.BTCharToString(temp.Substring( 84, 24));
+                    string baddress1 = Common.BTCharToString(record.Substring( 84, 24));
 
-                    string baddress2 = Common.BTCharToString(temp.Substring( 109, 24));
+                    string baddress2 = Common.BTCharToString(record.Substring( 109, 24));
 
-                    string bcity = Common.BTCharToString(temp.Substring( 134, 20));
+                    string bcity = Common.BTCharToString(record.Substring( 134, 20));
 
-                    string bstate = Common.BTCharToString(temp.Substring( 155, 2));
+                    string bstate = Common.BTCharToString(record.Substring( 155, 2));
 
-                    string bzip = Common.BTCharToString(temp.Substring( 158, 24));
+                    string bzip = Common.BTCharToString(record.Substring( 158, 24));
 
-                    string bcounty = Common.BTCharToString(temp.Substring( 183, 9));
+                    string bcounty = Common.BTCharToString(record.Substring( 183, 9));
 
-                    string saddress1 = Common.BTCharToString(temp.Substring( 193, 24));
+                    string saddress1 = Common.BTCharToString(record.Substring( 193, 24));
 
-                    string saddress2 = Common.BTCharToString(temp.Substring( 219, 24));
+                    string saddress2 = Common.BTCharToString(record.Substring( 219, 24));
 
-                    string scity = Common.BTCharToString(temp.Substring( 243, 20));
+                    string scity = Common.BTCharToString(record.Substring( 243, 20));
 
-                    string sstate = Common.BTCharToString(temp.Substring( 264, 2));
+                    string sstate = Common.BTCharToString(record.Substring( 264, 2));
 
-                    string scounty = Common.BTCharToString(temp.Substring( 267, 24));
+                    string scounty = Common.BTCharToString(record.Substring( 267, 24));
 
-                    string szip = Common.BTCharToString(temp.Substring( 292, 9));
+                    string szip = Common.BTCharToString(record.Substring( 292, 9));
 
-                    string altphone = Common.BTCharToString(temp.Substring( 302, 10));
+                    string altphone = Common.BTCharToString(record.Substring( 302, 10));
 
-                    string taxidnum = Common.BTCharToString(temp.Substring( 313, 10));
+                    string taxidnum = Common.BTCharToString(record.Substring( 313, 10));
 
-                    string deliveryday = Common.BTCharToString(temp.Substring( 324, 10));
+                    string deliveryday = Common.BTCharToString(record.Substring( 324, 10));
 
-                    string employer = Common.BTCharToString(temp.Substring( 335, 20));
+                    string employer = Common.BTCharToString(record.Substring( 335, 20));
 
-                    string creditcardnum = Common.BTCharToString(temp.Substring( 356, 30));
+                    string creditcardnum = Common.BTCharToString(record.Substring( 356, 30));
 
-                    string recacct1 = Common.BTCharToString(temp.Substring( 387, 4));
+                    string recacct1 = Common.BTCharToString(record.Substring( 387, 4));
 
-                    string recacct2 = Common.BTCharToString(temp.Substring( 391, 4));
+                    string recacct2 = Common.BTCharToString(record.Substring( 391, 4));
 
-                    string custype = Common.BTCharToString(temp.Substring( 395, 4));
+                    string custype = Common.BTCharToString(record.Substring( 395, 4));
 
-                    string notused1 = Common.BTCharToString(temp.Substring( 399, 2));
+                    string notused1 = Common.BTCharToString(record.Substring( 399, 2));
 
                     // Dates are read from the raw byte buffer at their byte offsets, not from the
                     // decoded string.
@@ -646,53 +642,53 @@ namespace ConvertCALDELIX
 
                     DateTime ccexpdate = Common.StringToDate(rbuf, 409);
 
-                    string alertflag = Common.BTCharToString(temp.Substring( 413, 2));
+                    string alertflag = Common.BTCharToString(record.Substring( 413, 2));
 
-                    string accountok = Common.BTCharToString(temp.Substring( 415, 2));
+                    string accountok = Common.BTCharToString(record.Substring( 415, 2));
 
-                    string printinvoices = Common.BTCharToString(temp.Substring( 417, 2));
+                    string printinvoices = Common.BTCharToString(record.Substring( 417, 2));
 
-                    string financecharge = Common.BTCharToString(temp.Substring( 419, 2));
+                    string financecharge = Common.BTCharToString(record.Substring( 419, 2));
 
-                    string paytype = Common.BTCharToString(temp.Substring( 421, 2));
+                    string paytype = Common.BTCharToString(record.Substring( 421, 2));
 
-                    int tablenum = Common.StringToInt16(temp.Substring( 424, 1));
+                    int tablenum = Common.StringToInt16(record.Substring( 424, 1));
 
-                    string callflag = Common.BTCharToString(temp.Substring( 425, 2));
+                    string callflag = Common.BTCharToString(record.Substring( 425, 2));
 
-                    string longdist = Common.BTCharToString(temp.Substring( 427, 2));
+                    string longdist = Common.BTCharToString(record.Substring( 427, 2));
 
-                    string taxable = Common.BTCharToString(temp.Substring( 429, 2));
+                    string taxable = Common.BTCharToString(record.Substring( 429, 2));
 
-                    string starch = Common.BTCharToString(temp.Substring( 431, 2));
+                    string starch = Common.BTCharToString(record.Substring( 431, 2));
 
-                    string finish = Common.BTCharToString(temp.Substring( 433, 2));
+                    string finish = Common.BTCharToString(record.Substring( 433, 2));
 
-                    string deletable = Common.BTCharToString(temp.Substring( 435, 2));
+                    string deletable = Common.BTCharToString(record.Substring( 435, 2));
 
-                    string routenum = Common.BTCharToString(temp.Substring( 437, 2));
+                    string routenum = Common.BTCharToString(record.Substring( 437, 2));
 
-                    string stopnum = Common.BTCharToString(temp.Substring( 439, 2));
+                    string stopnum = Common.BTCharToString(record.Substring( 439, 2));
 
                     decimal creditlimit =
-                    Common.StringToDecimal(temp.Substring( 441, 4));
+                    Common.StringToDecimal(record.Substring( 441, 4));
 
-                    int discountnum = Common.StringToInt(temp.Substring( 445, 2));
+                    int discountnum = Common.StringToInt(record.Substring( 445, 2));
 
-                    string referredby = Common.BTCharToString(temp.Substring( 447, 30));
+                    string referredby = Common.BTCharToString(record.Substring( 447, 30));
 
-                    string oktocharge = Common.StringToYesNo(temp.Substring( 468, 2));
+                    string oktocharge = Common.StringToYesNo(record.Substring( 468, 2));
 
-                    string shownotes = Common.StringToYesNo(temp.Substring( 470, 2));
+                    string shownotes = Common.StringToYesNo(record.Substring( 470, 2));
 
                     decimal referraltotal =
-                    Common.StringToDecimal(temp.Substring( 472, 4));
+                    Common.StringToDecimal(record.Substring( 472, 4));
 
                     DateTime referraltotalfrom1st = Common.StringToDate(rbuf, 476);
 
-                    string multistopcustomer = Common.StringToYesNo(temp.Substring( 480, 1).TrimEnd(MaskTrim.ToCharArray()));
+                    string multistopcustomer = Common.StringToYesNo(record.Substring( 480, 1).TrimEnd(MaskTrim.ToCharArray()));
 
-                    string emailnotify = Common.StringToYesNo(temp.Substring( 481, 1).TrimEnd(MaskTrim.ToCharArray()));
+                    string emailnotify = Common.StringToYesNo(record.Substring( 481, 1).TrimEnd(MaskTrim.ToCharArray()));
 
 
                     Guid secondvisit = System.Guid.NewGuid();
@@ -715,7 +711,7 @@ namespace ConvertCALDELIX
 
                 System.Windows.Forms.MessageBox.Show(
                     string.Format("There were some problems while trying to use the Data Access Application block, please check the following error messages: {0}",
-                    new object[] { Environment.NewLine + message }),
+                    Environment.NewLine + message),
                     "Application error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -725,8 +721,6 @@ namespace ConvertCALDELIX
         // this will write a pm200x style file
         private static void WriteRecordToPM200x(int count, StreamWriter sw, ref CustomerPM200xStruct Cust)
         {
-            string temp = string.Empty;
-
             // Constant first column of every written record.
             sw.Write("486,");
             sw.Write(FormatHexNumber(count));
@@ -795,13 +789,13 @@ namespace ConvertCALDELIX
             sw.Write(",");
             sw.Write(Cust.birth);		// birth
             sw.Write(",");
-            sw.Write((Int32) Cust.alertflag);	// alertflag
+            sw.Write(Cust.alertflag);	// alertflag
             sw.Write(",");
-            sw.Write((Int32) Cust.accountok);	// accountok
+            sw.Write(Cust.accountok);	// accountok
             sw.Write(",");
-            sw.Write((Int32) Cust.printinvoices);	// printinvoices
+            sw.Write(Cust.printinvoices);	// printinvoices
             sw.Write(",");
-            sw.Write((Int32) Cust.financecharge);	// financecharge
+            sw.Write(Cust.financecharge);	// financecharge
             sw.Write(",");
 
             sw.Write("\n");
@@ -810,7 +804,6 @@ namespace ConvertCALDELIX
         // this will write a normal record	1/13/07
         private static void WriteRecordToSQL(ref CustomerPM200xStruct Cust)
         {
-            string temp;
             // Each call generates a new CustID, so converting the same file twice gives the same
             // customer number two different IDs.
             DBComponents.Customer.CustomerDetails CustDetails = new DBComponents.Customer.CustomerDetails();
@@ -881,7 +874,7 @@ namespace ConvertCALDELIX
             CustDetails.CustPic = Common.blankImage;
 
             // The returned value is not inspected.
-            temp = DBComponents.Customer.CustomerDataSet.Add(ref CustDetails);
+            DBComponents.Customer.CustomerDataSet.Add(ref CustDetails);
         }
 
         /// <summary>
@@ -892,26 +885,26 @@ namespace ConvertCALDELIX
         /// </summary>
         private static string GetField(ref string Line)
         {
-            string retVal;
+            string unquoted;
 
-            string temp = string.Empty;
+            string field = string.Empty;
             Int32 i;
 
             if ((i = Line.IndexOf(',')) == -1)
             {
-                retVal = Line.Replace('\"', ' ');
-                temp = retVal.Trim();
+                unquoted = Line.Replace('\"', ' ');
+                field = unquoted.Trim();
                 Line = "";
             }
             else
             {
-                temp = Line.Substring(0, i);
-                retVal = temp.Replace('\"', ' ');
-                temp = retVal.Trim();
+                field = Line.Substring(0, i);
+                unquoted = field.Replace('\"', ' ');
+                field = unquoted.Trim();
                 Line = Line.Substring(i + 1);
             }
 
-            return temp;
+            return field;
         }
 
         /// <summary>
@@ -1088,7 +1081,7 @@ namespace ConvertCALDELIX
             return input;
         }
 
-        public static object FormatHexNumber(int num)
+        public static string FormatHexNumber(int num)
         {
             // converts to 16 bit number
             byte[] mybytes = new byte[4];
@@ -1104,7 +1097,7 @@ namespace ConvertCALDELIX
         /// Produces two hex characters per byte, high nibble first. Example: 0x2F gives '2','F'.
         /// Four bytes give eight characters.
         /// </summary>
-        public static object ToHexChars(byte[] bytes)
+        public static string ToHexChars(byte[] bytes)
         {
             // Takes bytes array and converts the hex to 2 chars
 
@@ -1117,9 +1110,7 @@ namespace ConvertCALDELIX
                 chars[i * 2 + 1] = hexDigits[d & 0xF];
             }
 
-            object num = new string(chars);
-
-            return num;
+            return new string(chars);
         }
     }
 }
