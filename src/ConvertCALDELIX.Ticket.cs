@@ -5,7 +5,6 @@ namespace ConvertCALDELIX {
     using System.Data;
     using System.Drawing;
     using System.Globalization;
-    using System.Text;
     using System.Windows.Forms;
     using System.IO;
 
